@@ -442,9 +442,12 @@ namespace checkcss
         }
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            // With rdCss checked, removeCssInHtmlLv1 runs; otherwise removeCssInCssLv1 runs.
+            // With cbLV unchecked, removeCssLv2 runs, as checkCssLV2 made the lists. When it is
+            // checked, removeCssInHtmlLv1 runs with rdCss checked, otherwise removeCssInCssLv1.
             // rdCss_CheckedChanged disables this button whenever rdCss is checked.
-            if (rdCss.Checked)
+            if (!cbLV.Checked)
+                removeCssLv2();
+            else if (rdCss.Checked)
                 removeCssInHtmlLv1();
             else removeCssInCssLv1();
         }
@@ -516,7 +519,6 @@ namespace checkcss
                 reader.Close();
                 result = "";
             }
-            MessageBox.Show("Save Complete! file name : removeCss.txt ");
             MessageBox.Show("Save Complete! file name : removeCss.txt ");
         }
         private void checkCssLV2()
