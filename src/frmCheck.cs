@@ -11,7 +11,7 @@ namespace checkcss
         String strBootstrap = "";
         String strAwesome = "";
         const String regexClass = "(c|C)+(l|L)+(a|A)+(s|S)+(s|S)[ \t]*=[ \t]*\"" + "[ \t]*([a-zA-Z0-9_/ /\t-])*" + "[ \t]*\"";
-        const String regexID = "(i|I)+(d|D)[ \t]*=[ \t]*\"" + "[ \t]*([a-zA-Z0-9_/ //\t-])*" + "[ \t]*\"";
+        const String regexID = "(?<![\\w-])(i|I)+(d|D)[ \t]*=[ \t]*\"" + "[ \t]*([a-zA-Z0-9_/ //\t-])*" + "[ \t]*\"";
         const String keyLenghtClass = "class=\"";
         const String keyLenghtID = "id=\"";
         const String regexCssClass = @"\.[a-zA-Z][a-zA-Z0-9-_]*";
@@ -136,9 +136,10 @@ namespace checkcss
                         }
                     }
                 }
-                if (s.Contains(keyLenghtID.ToUpper()))
+                Match mID = Regex.Match(s, "(?<![\\w-])" + keyLenghtID.ToUpper());
+                if (mID.Success)
                 {
-                    String r = st.Substring(s.IndexOf(keyLenghtID.ToUpper()) + keyLenghtID.Length, st.Length - s.IndexOf(keyLenghtID.ToUpper()) - keyLenghtID.Length).Trim();
+                    String r = st.Substring(mID.Index + keyLenghtID.Length).Trim();
                     r = r.Split('\"')[0];
                     if (r != "")
                     {
@@ -160,9 +161,7 @@ namespace checkcss
             foreach (String s in itemsCss.Keys)
             {
                 String p = "." + s;
-                // This is a substring test on the raw stylesheet text. Any occurrence of ".name",
-                // even inside a longer name, counts as defined.
-                if (!(less.Contains(p) || bootstrap.Contains(p) || awesome.Contains(p)))
+                if (!(isDefined(less, p) || isDefined(bootstrap, p) || isDefined(awesome, p)))
                 {
                     String st = "";
                     itemsCss.TryGetValue(s, out st);
@@ -172,7 +171,7 @@ namespace checkcss
             foreach (String s in itemsID.Keys)
             {
                 String p = "#" + s;
-                if (!(less.Contains(p) || bootstrap.Contains(p) || awesome.Contains(p)))
+                if (!(isDefined(less, p) || isDefined(bootstrap, p) || isDefined(awesome, p)))
                 {
                     String st = "";
                     itemsID.TryGetValue(s, out st);
@@ -277,9 +276,8 @@ namespace checkcss
                         foreach (String item in lbCss.Items)
                         {
                             // Each list entry has the form "count : name", and element [1] is the
-                            // name. The name is replaced as a plain substring anywhere in the
-                            // line, not only inside the attribute.
-                            result = result.Replace(item.Trim().Split(new string[] { " : " }, StringSplitOptions.None)[1], " ");
+                            // name. removeName replaces it only inside the attribute.
+                            result = removeName(result, keyLenghtClass, item);
                         }
                         removeSpace(result);
                     }
@@ -287,7 +285,7 @@ namespace checkcss
                     {
                         foreach (String item in lbID.Items)
                         {
-                            result = result.Replace(item.Trim().Split(new string[] { " : " }, StringSplitOptions.None)[1], " ");
+                            result = removeName(result, keyLenghtID, item);
                         }
                         removeSpace(result);
                     }
@@ -316,7 +314,7 @@ namespace checkcss
                     {
                         foreach (String item in lbCss.Items)
                         {
-                            result = result.Replace(item.Trim().Split(new string[] { " : " }, StringSplitOptions.None)[1], " ");
+                            result = removeName(result, keyLenghtClass, item);
                         }
                         removeSpace(result);
                     }
@@ -324,7 +322,7 @@ namespace checkcss
                     {
                         foreach (String item in lbID.Items)
                         {
-                            result = result.Replace(item.Trim().Split(new string[] { " : " }, StringSplitOptions.None)[1], " ");
+                            result = removeName(result, keyLenghtID, item);
                         }
                         removeSpace(result);
                     }
@@ -422,9 +420,16 @@ namespace checkcss
             lblID.Text = "ID : " + lbID.Items.Count;
             // When cbLV is unchecked, checkCssLV2 runs; when it is checked, the line-split
             // checkCssLV1 runs instead. cbLV is hidden until F12 is pressed in txtIndex.
-            if (!cbLV.Checked)
-                checkCssLV2();
-            else checkCssLV1();
+            try
+            {
+                if (!cbLV.Checked)
+                    checkCssLV2();
+                else checkCssLV1();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
             btnCheck.Enabled = false;
             rdIndex.Enabled = false;
             rdCss.Enabled = false;
@@ -503,14 +508,14 @@ namespace checkcss
                     {
                         foreach (String item in lbCss.Items)
                         {
-                            result = result.Replace(item.Trim().Split(new string[] { " : " }, StringSplitOptions.None)[1], " ");
+                            result = removeName(result, keyLenghtClass, item);
                         }
                     }
                     if (result.ToUpper().Contains("ID=\""))
                     {
                         foreach (String item in lbID.Items)
                         {
-                            result = result.Replace(item.Trim().Split(new string[] { " : " }, StringSplitOptions.None)[1], " ");
+                            result = removeName(result, keyLenghtID, item);
                         }
                     }
                     removeSpace(result);
@@ -538,9 +543,7 @@ namespace checkcss
                     String dataAweSome = readFileText(txtAweSome.Text, regexAweSome);
                     foreach (String s in css.Keys)
                     {
-                        // This is a plain substring test against the framework and icon extracts,
-                        // without the "." or "#" prefix.
-                        if (dataBootstrap.Contains(s) || dataAweSome.Contains(s)) continue;
+                        if (isDefined(dataBootstrap, "." + s) || isDefined(dataAweSome, "." + s)) continue;
                         Boolean check = false;
                         foreach (String ss in cssLess.Keys)
                         {
@@ -559,7 +562,7 @@ namespace checkcss
                     }
                     foreach (String s in id.Keys)
                     {
-                        if (dataBootstrap.Contains(s) || dataAweSome.Contains(s)) continue;
+                        if (isDefined(dataBootstrap, "#" + s) || isDefined(dataAweSome, "#" + s)) continue;
                         Boolean check = false;
                         foreach (String ss in idLess.Keys)
                         {
@@ -653,10 +656,10 @@ namespace checkcss
                         if (keyLenght.Length == 1)
                         {
                             str = m.Value.Trim().Substring(keyLenght.Length, m.Value.Length - keyLenght.Length);
-                            // Names of exactly 3 or 6 hex digits are dropped as colour values, for
-                            // either prefix. For example "#fff" gives "fff", which isColor
-                            // accepts, so it is skipped.
-                            if (str.Length == 6 || str.Length == 3)
+                            // Names of exactly 3 or 6 hex digits after "#" are dropped as colour
+                            // values. For example "#fff" gives "fff", which isColor accepts, so it
+                            // is skipped.
+                            if (keyLenght == "#" && (str.Length == 6 || str.Length == 3))
                             {
                                 if (isColor(str))
                                 {
@@ -702,10 +705,26 @@ namespace checkcss
             if (!dic.ContainsKey(key))
                 dic.Add(key, value);
         }
+        /// <summary>
+        /// A selector counts as defined only where no further name character follows it, so
+        /// ".nav" is not found in ".navbar".
+        /// </summary>
+        private Boolean isDefined(String css, String selector)
+        {
+            return Regex.IsMatch(css, Regex.Escape(selector) + "(?![\\w-])");
+        }
+        /// <summary>
+        /// Replaces the name of a "count : name" entry with a space where it stands as a whole
+        /// name inside the value of the key's attribute, and nowhere else on the line.
+        /// </summary>
+        private String removeName(String line, String key, String item)
+        {
+            String name = Regex.Escape(item.Trim().Split(new string[] { " : " }, StringSplitOptions.None)[1]);
+            return Regex.Replace(line, "(?<=(?<![\\w-])(?i:" + key + ")[^\"]*)(?<![^\" ])" + name + "(?![^\" ])", " ");
+        }
         private Boolean isColor(String codeColor)
         {
-            // The match is not anchored, so any input that begins with 3 hex digits passes.
-            Regex regex = new Regex(@"#" + "([A-Fa-f0-9]{6}|[A-Fa-f0-9]{3})");
+            Regex regex = new Regex(@"^#" + "([A-Fa-f0-9]{6}|[A-Fa-f0-9]{3})$");
             Match m = regex.Match("#" + codeColor);
             if (m.Success) return true;
             else return false;

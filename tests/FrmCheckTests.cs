@@ -104,11 +104,11 @@ namespace checkcss
         [Fact]
         public void CheckIndexModeListsNamesNoStylesheetDefines()
         {
-            Choose(Index);
+            Choose(Index.Replace("ghost", "ghost serif"));
             Click("btnCheck");
-            Assert.Equal(new[] { "3 : ghost" }, Items("lbCss"));
+            Assert.Equal(new[] { "3 : ghost", "3 : serif" }, Items("lbCss"));
             Assert.Equal(new[] { "5 : lost" }, Items("lbID"));
-            Assert.Equal("Class : 1", Get<Label>("lblCLass").Text);
+            Assert.Equal("Class : 2", Get<Label>("lblCLass").Text);
             Assert.Equal("ID : 1", Get<Label>("lblID").Text);
             Assert.Empty(messages);
         }
@@ -142,8 +142,8 @@ namespace checkcss
         [Fact]
         public void DeleteWritesIndexWithoutListedNamesInBothModes()
         {
-            String[] expected = Lines("<html>\n<body>\n<div class=\"row site-header\" id=\"main\">\n<i class=\"fa fa-home\"></i>\n<p class=\"col-md-4\">text</p>\n<a href=\"page.html\">Home</a>\n<b class=\" big.one\">z</b>\n</body>\n</html>");
-            Choose(Index.Replace("</body>", "<b class=\"ghost big.one\">z</b>\n</body>"));
+            String[] expected = Lines("<html>\n<body>\n<div class=\"row site-header\" id=\"main\">\n<i class=\"fa fa-home\"></i>\n<p class=\"col-md-4\">text</p>\n<a href=\"page.html\">Home</a>\n<b class=\" big.one\">ghost</b>\n</body>\n</html>");
+            Choose(Index.Replace("</body>", "<b class=\"ghost big.one\">ghost</b>\n</body>"));
             Click("btnCheck");
             Click("btnRemove");
             Assert.Equal(new[] { "Save Complete! file name : removeCss.txt " }, messages);
@@ -152,7 +152,7 @@ namespace checkcss
             ShowLv2Box();
             Click("btnCheck");
             Click("btnRemove");
-            expected[6] = "<b class=\"ghost big.one\">z</b>";
+            expected[6] = "<b class=\"ghost big.one\">ghost</b>";
             Assert.Equal(expected, File.ReadAllLines("removeCss.txt"));
         }
 
