@@ -749,11 +749,11 @@ namespace checkcss
                 }
             }
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnExit_Click(object sender, EventArgs e)
         {
             Close();
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void btnReset_Click(object sender, EventArgs e)
         {
             frmCheck_Load(null, null);
         }

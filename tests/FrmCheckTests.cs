@@ -148,7 +148,7 @@ namespace checkcss
             Click("btnRemove");
             Assert.Equal(new[] { "Save Complete! file name : removeCss.txt " }, messages);
             Assert.Equal(expected, File.ReadAllLines("removeCss.txt"));
-            Click("button2");
+            Click("btnReset");
             ShowLv2Box();
             Click("btnCheck");
             Click("btnRemove");
@@ -183,7 +183,7 @@ namespace checkcss
             Choose(Index);
             Click("btnCheck");
             Assert.False(Get<Button>("btnCheck").Enabled);
-            Click("button2");
+            Click("btnReset");
             Assert.Empty(Items("lbCss"));
             Assert.Empty(Items("lbID"));
             foreach (String name in new[] { "btnBootStrap", "btnAweSome", "btnLess", "btnIndex", "btnCheck" })
@@ -193,7 +193,7 @@ namespace checkcss
             Click("btnCheck");
             Assert.Empty(Items("lbCss"));
             Assert.True(Get<Button>("btnCheck").Enabled && Get<Button>("btnIndex").Enabled);
-            Click("button1");
+            Click("btnExit");
             Assert.True(form.IsDisposed);
         }
 
