@@ -59,7 +59,7 @@ namespace checkcss
             // below.
             if (strBootstrap == "" || strAwesome == "")
             {
-                strBootstrap = getAllClassstrBootstrap(txtBootStrap.Text);
+                strBootstrap = getAllClassBootstrap(txtBootStrap.Text);
                 strAwesome = getAllClassAwesome(txtAweSome.Text);
             }
             if (strBootstrap == null || strAwesome == null)
@@ -210,7 +210,7 @@ namespace checkcss
         /// line contains it. Later lines are not included, so this suits a stylesheet whose rules
         /// sit on one line.
         /// </summary>
-        private String getAllClassstrBootstrap(String path)
+        private String getAllClassBootstrap(String path)
         {
             StreamReader reader = new StreamReader(path);
             String str = "";
