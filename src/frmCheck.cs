@@ -12,8 +12,8 @@ namespace checkcss
         String strAwesome = "";
         const String regexClass = "(c|C)+(l|L)+(a|A)+(s|S)+(s|S)[ \t]*=[ \t]*\"" + "[ \t]*([a-zA-Z0-9_/ /\t-])*" + "[ \t]*\"";
         const String regexID = "(?<![\\w-])(i|I)+(d|D)[ \t]*=[ \t]*\"" + "[ \t]*([a-zA-Z0-9_/ //\t-])*" + "[ \t]*\"";
-        const String keyLenghtClass = "class=\"";
-        const String keyLenghtID = "id=\"";
+        const String keyClass = "class=\"";
+        const String keyID = "id=\"";
         const String regexCssClass = @"\.[a-zA-Z][a-zA-Z0-9-_]*";
         const String regexCssID = @"\#[a-zA-Z][a-zA-Z0-9-_]*";
         const String regexBootStrap = "html{[\\w\\W]*}";
@@ -112,11 +112,11 @@ namespace checkcss
                 // with its leading space, and that leading space ends up in the list entry text.
                 String s = st.ToUpper().Substring(0, st.LastIndexOf(" "));
                 String c = st.ToUpper().Substring(st.LastIndexOf(" "), st.Length - st.LastIndexOf(" "));
-                if (s.Contains(keyLenghtClass.ToUpper()))
+                if (s.Contains(keyClass.ToUpper()))
                 {
                     // The index is found in the upper-cased copy and applied to the original. This
                     // only works while ToUpper leaves the length unchanged, as it does for ASCII.
-                    String r = st.Substring(s.IndexOf(keyLenghtClass.ToUpper()) + keyLenghtClass.Length, st.Length - s.IndexOf(keyLenghtClass.ToUpper()) - keyLenghtClass.Length).Trim();
+                    String r = st.Substring(s.IndexOf(keyClass.ToUpper()) + keyClass.Length, st.Length - s.IndexOf(keyClass.ToUpper()) - keyClass.Length).Trim();
                     // Only the text up to the first quote after class=" is kept, which is the
                     // attribute value.
                     r = r.Split('\"')[0];
@@ -136,10 +136,10 @@ namespace checkcss
                         }
                     }
                 }
-                Match mID = Regex.Match(s, "(?<![\\w-])" + keyLenghtID.ToUpper());
+                Match mID = Regex.Match(s, "(?<![\\w-])" + keyID.ToUpper());
                 if (mID.Success)
                 {
-                    String r = st.Substring(mID.Index + keyLenghtID.Length).Trim();
+                    String r = st.Substring(mID.Index + keyID.Length).Trim();
                     r = r.Split('\"')[0];
                     if (r != "")
                     {
@@ -277,7 +277,7 @@ namespace checkcss
                         {
                             // Each list entry has the form "count : name", and element [1] is the
                             // name. removeName replaces it only inside the attribute.
-                            result = removeName(result, keyLenghtClass, item);
+                            result = removeName(result, keyClass, item);
                         }
                         removeSpace(result);
                     }
@@ -285,7 +285,7 @@ namespace checkcss
                     {
                         foreach (String item in lbID.Items)
                         {
-                            result = removeName(result, keyLenghtID, item);
+                            result = removeName(result, keyID, item);
                         }
                         removeSpace(result);
                     }
@@ -314,7 +314,7 @@ namespace checkcss
                     {
                         foreach (String item in lbCss.Items)
                         {
-                            result = removeName(result, keyLenghtClass, item);
+                            result = removeName(result, keyClass, item);
                         }
                         removeSpace(result);
                     }
@@ -322,7 +322,7 @@ namespace checkcss
                     {
                         foreach (String item in lbID.Items)
                         {
-                            result = removeName(result, keyLenghtID, item);
+                            result = removeName(result, keyID, item);
                         }
                         removeSpace(result);
                     }
@@ -508,14 +508,14 @@ namespace checkcss
                     {
                         foreach (String item in lbCss.Items)
                         {
-                            result = removeName(result, keyLenghtClass, item);
+                            result = removeName(result, keyClass, item);
                         }
                     }
                     if (result.ToUpper().Contains("ID=\""))
                     {
                         foreach (String item in lbID.Items)
                         {
-                            result = removeName(result, keyLenghtID, item);
+                            result = removeName(result, keyID, item);
                         }
                     }
                     removeSpace(result);
@@ -531,8 +531,8 @@ namespace checkcss
 
             try
             {
-                Dictionary<String, int> css = getNameCss(txtIndex.Text, regexClass, keyLenghtClass);
-                Dictionary<String, int> id = getNameCss(txtIndex.Text, regexID, keyLenghtID);
+                Dictionary<String, int> css = getNameCss(txtIndex.Text, regexClass, keyClass);
+                Dictionary<String, int> id = getNameCss(txtIndex.Text, regexID, keyID);
                 Dictionary<String, int> cssLess = getNameCss(txtLess.Text, regexCssClass, ".");
                 Dictionary<String, int> idLess = getNameCss(txtLess.Text, regexCssID, "#");
                 // Index mode lists names used in the markup that are defined nowhere. The other
@@ -630,7 +630,7 @@ namespace checkcss
         /// Returns each distinct name mapped to the 1-based line where it first appears; later
         /// occurrences are ignored by addItemDictionnary.
         /// </summary>
-        private Dictionary<String, int> getNameCss(String path, String regex, String keyLenght)
+        private Dictionary<String, int> getNameCss(String path, String regex, String key)
         {
             try
             {
@@ -653,13 +653,13 @@ namespace checkcss
                     {
                         // A one-character key means a stylesheet selector such as ".name" or
                         // "#name". The match has no closing quote, so only the prefix is cut off.
-                        if (keyLenght.Length == 1)
+                        if (key.Length == 1)
                         {
-                            str = m.Value.Trim().Substring(keyLenght.Length, m.Value.Length - keyLenght.Length);
+                            str = m.Value.Trim().Substring(key.Length, m.Value.Length - key.Length);
                             // Names of exactly 3 or 6 hex digits after "#" are dropped as colour
                             // values. For example "#fff" gives "fff", which isColor accepts, so it
                             // is skipped.
-                            if (keyLenght == "#" && (str.Length == 6 || str.Length == 3))
+                            if (key == "#" && (str.Length == 6 || str.Length == 3))
                             {
                                 if (isColor(str))
                                 {
@@ -673,7 +673,7 @@ namespace checkcss
                             // For attribute matches, both the key and the closing quote are
                             // removed. For example, class="a b" is 11 characters and the key is 7,
                             // so Substring(7, 11-7-1) gives "a b".
-                            str = m.Value.Trim().Substring(keyLenght.Length, m.Value.Length - keyLenght.Length - 1);
+                            str = m.Value.Trim().Substring(key.Length, m.Value.Length - key.Length - 1);
                         }
                         // An attribute may list several names. Each one is stored separately,
                         // keeping the line number of the first time it is seen.
