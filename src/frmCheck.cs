@@ -200,7 +200,7 @@ namespace checkcss
                 // first marker to the last closing brace in the joined text.
                 Regex reg = new Regex(regex);
                 Match m = reg.Match(data);
-                return m.Value.ToString();
+                return m.Value;
             }
             catch
             { throw new Exception("file bootstrap or awesome is not valid"); }
@@ -219,7 +219,7 @@ namespace checkcss
                 if (str.Contains("html{"))
                 {
                     reader.Close();
-                    return (str.Substring(str.IndexOf("html{"), str.Length - str.IndexOf("html{")));
+                    return str.Substring(str.IndexOf("html{"), str.Length - str.IndexOf("html{"));
                 }
             }
             reader.Close();
@@ -234,7 +234,7 @@ namespace checkcss
                 if (str.Contains("@font-face{"))
                 {
                     reader.Close();
-                    return (str.Substring(str.IndexOf("@font-face{"), str.Length - str.IndexOf("@font-face{")));
+                    return str.Substring(str.IndexOf("@font-face{"), str.Length - str.IndexOf("@font-face{"));
                 }
             }
             reader.Close();
@@ -246,14 +246,14 @@ namespace checkcss
         /// </summary>
         private String getAllClassLess(String path)
         {
-            StreamReader reader1 = new StreamReader(path);
+            StreamReader reader = new StreamReader(path);
             String str = "";
             String less = "";
-            while ((str = reader1.ReadLine()) != null)
+            while ((str = reader.ReadLine()) != null)
             {
                 less += str;
             }
-            reader1.Close();
+            reader.Close();
             return less;
         }
         private void removeCssInHtmlLv1()
@@ -290,7 +290,7 @@ namespace checkcss
                         removeSpace(result);
                     }
                     removeSpace(result);
-                    writer.WriteLine((result).Trim());
+                    writer.WriteLine(result.Trim());
                 }
                 reader.Close();
                 result = "";
@@ -327,7 +327,7 @@ namespace checkcss
                         removeSpace(result);
                     }
                     removeSpace(result);
-                    writer.WriteLine((result).Trim());
+                    writer.WriteLine(result.Trim());
                 }
                 reader.Close();
                 result = "";
@@ -519,7 +519,7 @@ namespace checkcss
                         }
                     }
                     removeSpace(result);
-                    writer.WriteLine((result).Trim());
+                    writer.WriteLine(result.Trim());
                 }
                 reader.Close();
                 result = "";
